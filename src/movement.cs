@@ -25,9 +25,11 @@ public class movement : MonoBehaviour
         //Rotation
         if (Input.GetKey(KeyCode.Q))
         {
+            transform.Rotate(0, 0, rotateSpeed * Time.deltaTime);
         }
         if (Input.GetKey(KeyCode.E))
         {
+            transform.Rotate(0, 0, -rotateSpeed * Time.deltaTime);
         }
     }
 }
